@@ -50,8 +50,8 @@ namespace QuaveDor
         private void GetVersion()
         {
             FileVersionInfo fvi = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            // There is no dot between minor and build, e.g. 1.2.3 shows as " Ver.1.23".
-            string r = " Ver." + fvi.FileMajorPart.ToString() + "." + fvi.FileMinorPart.ToString() + fvi.FileBuildPart.ToString();
+            // Major, minor and build, e.g. 1.2.3 shows as " Ver.1.2.3".
+            string r = " Ver." + fvi.FileMajorPart.ToString() + "." + fvi.FileMinorPart.ToString() + "." + fvi.FileBuildPart.ToString();
             this.Text += r;
         }
         //=============================================================================
@@ -73,7 +73,7 @@ namespace QuaveDor
             LoadFolderImageList();
             LoadPanelType();
             //----------------------------------
-            workPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\PDI Apps";
+            workPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDI Apps");
             UcEpdImageList.UcEPDImageList_init(workPath);
             //----------------------------------
             tr_init.Start();
@@ -269,8 +269,8 @@ namespace QuaveDor
                     }
                     if (cbPort.Items.Count > 0)
                     {
-                        // Index 0 is selected whichever device answered.
-                        cbPort.SelectedIndex = 0;
+                        // The port that answered is the last one added; with no answer, index 0.
+                        cbPort.SelectedIndex = IsConnectBoard ? cbPort.Items.Count - 1 : 0;
                     }
                 }
                 if (IsConnectBoard)
@@ -290,15 +290,15 @@ namespace QuaveDor
             Boot_Info_t autorun;
             BrimeVo_Comm.ReadBootInfo(0, out autorun);
             // A Mark of 0xfe is taken as a stored boot record, the same test ReadMcuInfo uses for
-            // run entries. by_time disables the interval button, and by_signal disables the
+            // run entries. ARM_INTERVAL disables the interval button, and ARM_BUTTON disables the
             // button-triggered one.
             if (autorun.Mark == 0xfe)
             {
-                if (autorun.IsRun == AutoRunMode_t.by_time)
+                if (autorun.IsRun == AutoRunMode_t.ARM_INTERVAL)
                 {
                     butStartAutoRun.Enabled = false;
                 }
-                else if (autorun.IsRun == AutoRunMode_t.by_signal)
+                else if (autorun.IsRun == AutoRunMode_t.ARM_BUTTON)
                 {
                     butStartAutoRunB.Enabled = false;
                 }
@@ -668,27 +668,27 @@ namespace QuaveDor
                 return;
             }
 
-            if ((Res.Result & (Byte)EPD_Return_Enum.R_BUSY) == (Byte)EPD_Return_Enum.R_BUSY)
+            if ((Res.Result & (Byte)COG_Result_e.COG_Error_BUSY) == (Byte)COG_Result_e.COG_Error_BUSY)
             {
                 ShowInfo("Busy Pin failed!", ERROR_CR);
             }
-            if ((Res.Result & (Byte)EPD_Return_Enum.R_BREAKAGE) == (Byte)EPD_Return_Enum.R_BREAKAGE)
+            if ((Res.Result & (Byte)COG_Result_e.COG_Error_BREAKAGE) == (Byte)COG_Result_e.COG_Error_BREAKAGE)
             {
                 ShowInfo("BREAKAGE failed!", ERROR_CR);
             }
-            if ((Res.Result & (Byte)EPD_Return_Enum.R_CHARGEPUMP) == (Byte)EPD_Return_Enum.R_CHARGEPUMP)
+            if ((Res.Result & (Byte)COG_Result_e.COG_Error_CHARGEPUMP) == (Byte)COG_Result_e.COG_Error_CHARGEPUMP)
             {
                 ShowInfo("CHARGEPUMP failed!", ERROR_CR);
             }
-            if ((Res.Result & (Byte)EPD_Return_Enum.R_COG_ID) == (Byte)EPD_Return_Enum.R_COG_ID)
+            if ((Res.Result & (Byte)COG_Result_e.COG_Error_COG_ID) == (Byte)COG_Result_e.COG_Error_COG_ID)
             {
                 ShowInfo("COG_ID failed!", ERROR_CR);
             }
-            if ((Res.Result & (Byte)EPD_Return_Enum.R_DCDC) == (Byte)EPD_Return_Enum.R_DCDC)
+            if ((Res.Result & (Byte)COG_Result_e.COG_Error_DC) == (Byte)COG_Result_e.COG_Error_DC)
             {
                 ShowInfo("DCDC failed!", ERROR_CR);
             }
-            if ((Res.Result & (Byte)EPD_Return_Enum.R_NO_SUPPORT) == (Byte)EPD_Return_Enum.R_NO_SUPPORT)
+            if ((Res.Result & (Byte)COG_Result_e.COG_Error_NoSuport) == (Byte)COG_Result_e.COG_Error_NoSuport)
             {
                 ShowInfo("No support!", ERROR_CR);
             }  
@@ -741,7 +741,7 @@ namespace QuaveDor
             try
             {
                 ShowInfo("==============================", Normal_CR);
-                if (PDI_ModelName.GetEPD_BarCode_Info(txtModuleName.Text, out List<PanelDriverSupport_Info_t> PanelDriverList))
+                if (PELBENEX_ModelName.GetEPD_BarCode_Info(txtModuleName.Text, out List<PanelDriverSupport_Info_t> PanelDriverList))
                 {
                     var sizes = PanelDriverList
                         .GroupBy(t => t.PanelImage_Info.SizeName)
@@ -782,7 +782,7 @@ namespace QuaveDor
                     string vSize, vModel, GateDriver; ;
                     // This overload reports the parsed size and driver parts so an unknown name
                     // can still be shown.
-                    PDI_ModelName.GetEPD_BarCode_Info(txtModuleName.Text, out vSize, out vModel, out GateDriver);
+                    PELBENEX_ModelName.GetEPD_BarCode_Info(txtModuleName.Text, out vSize, out vModel, out GateDriver);
                     ShowInfo("Size : " + vSize, ERROR_CR);
                     ShowInfo("Driver : " + GateDriver, ERROR_CR);
                 }
@@ -1010,7 +1010,7 @@ namespace QuaveDor
 
                         if (i + 1 >= ImgList.Count)
                         {
-                            BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.Global, (uint)time, chkOTP2.Checked);
+                            BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_GU_PWDCtrl, (uint)time, chkOTP2.Checked);
                         }
                         else
                         {
@@ -1020,17 +1020,17 @@ namespace QuaveDor
                                 UcImage.chkGU.Checked = true;
                             }
                             if (UcImage.chkGU.Checked == false)
-                                BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.Partial, (uint)time, chkOTP2.Checked);
+                                BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_GU_NonPWDCtrl, (uint)time, chkOTP2.Checked);
                             else
-                                BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.Global, (uint)time, chkOTP2.Checked);
+                                BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_GU_PWDCtrl, (uint)time, chkOTP2.Checked);
                         }
                     }
                     else
                     {
                         if (i == ImgList.Count - 1)
-                            BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.Disable_Last, (uint)time, chkOTP2.Checked);
+                            BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_PU_PWDCtrl, (uint)time, chkOTP2.Checked);
                         else
-                            BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.Disable, (uint)time, chkOTP2.Checked);
+                            BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_PU_NonPWDCtrl, (uint)time, chkOTP2.Checked);
                     }
                 }
                 // The run always asks for the board sensor, not the temperature typed on the
@@ -1114,7 +1114,7 @@ namespace QuaveDor
                         // mode only records how the next image follows. Both therefore restore
                         // IsGlobalUpdate as true and multiply the interval by 100, e.g. a stored 4
                         // becomes 400.
-                        if (info.DisplayMode == DisplayMode_e.Partial || info.DisplayMode == DisplayMode_e.Global)
+                        if (info.DisplayMode == DisplayMode_e.FDM_GU_NonPWDCtrl || info.DisplayMode == DisplayMode_e.FDM_GU_PWDCtrl)
                         {
                             imginfo.Interval = (Int32)info.Time * 100;
                             imginfo.IsGlobalUpdate = true;
@@ -1202,23 +1202,23 @@ namespace QuaveDor
 
                         if (i + 1 >= ImgList.Count)
                         {
-                            BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.Global, (uint)time, chkOTP2.Checked);
+                            BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_GU_PWDCtrl, (uint)time, chkOTP2.Checked);
                         }
                         else
                         {
                             UcImage UcImage = (UcImage)ImgList[i + 1];
                             if (UcImage.chkGU.Checked == false)
-                                BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.Partial, (uint)time, chkOTP2.Checked);
+                                BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_GU_NonPWDCtrl, (uint)time, chkOTP2.Checked);
                             else
-                                BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.Global, (uint)time, chkOTP2.Checked);
+                                BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_GU_PWDCtrl, (uint)time, chkOTP2.Checked);
                         }
                     }
                     else
                     {
                         if (i == ImgList.Count - 1)
-                            BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.Disable_Last, (uint)time, chkOTP2.Checked);
+                            BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_PU_PWDCtrl, (uint)time, chkOTP2.Checked);
                         else
-                            BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.Disable, (uint)time, chkOTP2.Checked);
+                            BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_PU_NonPWDCtrl, (uint)time, chkOTP2.Checked);
                     }
                 }
 
@@ -1233,7 +1233,7 @@ namespace QuaveDor
         {
             // These button states change even when SetSutorun returns early or swallows an
             // exception.
-            SetSutorun(AutoRunMode_t.by_signal);
+            SetSutorun(AutoRunMode_t.ARM_BUTTON);
             butStartAutoRunB.Enabled = false;
             butStartAutoRun.Enabled = true;
             butStopSutoRun.Enabled = true;
@@ -1241,7 +1241,7 @@ namespace QuaveDor
         }
         private void butStartAutoRun_Click(object sender, EventArgs e)
         {
-            SetSutorun(AutoRunMode_t.by_time);
+            SetSutorun(AutoRunMode_t.ARM_INTERVAL);
             butStartAutoRun.Enabled = false;
             butStartAutoRunB.Enabled = true;
             butStopSutoRun.Enabled = true;
@@ -1367,7 +1367,7 @@ namespace QuaveDor
             try
             {
                 // Convert writes its intermediate image to data\temp.bmp under workPath.
-                string sTempFile = workPath + @"\data\temp.bmp";
+                string sTempFile = Path.Combine(workPath, "data", "temp.bmp");
                 PanelImage_Info_t cgSize = new PanelImage_Info_t();
                 if (rdbutGeneral.Checked)
                 {
@@ -1386,11 +1386,11 @@ namespace QuaveDor
                         else if (rdbut_RT180.Checked) RotateFlip = RotateFlipType.RotateNoneFlipX;
                         else if (rdbut_RT270.Checked) RotateFlip = RotateFlipType.Rotate90FlipX;
                         cgSize = new PanelImage_Info_t("Custom",
-                                                            PanelSize.Custom,
+                                                            PanelSize.sCustom,
                                                             Int32.Parse(txtWidth.Text),
                                                             Int32.Parse(txtHigh.Text),
-                                                            BPP_t.M_1bpp,
-                                                            ImageType_t.Normal,
+                                                            BPP_t.BPP1,
+                                                            ImageType_t.TwoColor,
                                                             RotateFlipType.Rotate90FlipNone,
                                                             RotateFlip,
                                                             false);
@@ -1405,11 +1405,11 @@ namespace QuaveDor
                         // other RotateFlipType slot than the mono call, so each mode keeps its own
                         // argument order.
                         cgSize = new PanelImage_Info_t("Custom",
-                                                            PanelSize.Custom,
+                                                            PanelSize.sCustom,
                                                             Int32.Parse(txtHigh.Text),
                                                             Int32.Parse(txtWidth.Text),
-                                                            BPP_t.M_1bpp,
-                                                            ImageType_t.Multiple_Color,
+                                                            BPP_t.BPP1,
+                                                            ImageType_t.ThreeColor,
                                                             RotateFlip,
                                                             RotateFlipType.Rotate180FlipX,
                                                             false);
@@ -1434,7 +1434,7 @@ namespace QuaveDor
 
                 int MidIndex = -1;
                 int start = 0;
-                if (cgSize.Imagetype == ImageType_t.Multiple_Color)
+                if (cgSize.Imagetype == ImageType_t.ThreeColor)
                 {
                     // Color output is split into two halves. The second starts at Count / 2 and
                     // its row numbers restart at 1, e.g. 10 rows are numbered 1–5 twice, and 11

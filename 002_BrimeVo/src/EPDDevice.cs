@@ -272,10 +272,8 @@ namespace BrimeVo
 
                     // This takes fixed character positions from a PNP ID shaped like
                     // USB\VID_xxxx&PID_xxxx&MI_xx. VID starts at index 8, PID at 17, and MI at 25.
-                    // A shorter ID is skipped. The MI substring needs at least 27 characters, so
-                    // an ID of length 24 to 26 throws, and the catch then returns false for the
-                    // whole scan.
-                    if (PNPDeviceID.Length >= 24)
+                    // An ID shorter than the 27 characters the MI substring needs is skipped.
+                    if (PNPDeviceID.Length >= 27)
                     {
                         string USB_VID, USB_PID, USB_Mi;
                         USB_PID = PNPDeviceID.Substring(17, 4);
@@ -321,9 +319,8 @@ namespace BrimeVo
                 {
                     foreach (string tmp in TransferUSBList)
                     {
-                        // Contains is a substring test, so a port name already listed that
-                        // contains this one, for example COM10 containing COM1, will hide it.
-                        if (!ExistDeviceAry.Exists(delegate (USB_DeviceInfo_t x) { return x.Comport.Contains(tmp); }))
+                        // Port names are compared whole, so COM10 does not hide COM1.
+                        if (!ExistDeviceAry.Exists(delegate (USB_DeviceInfo_t x) { return x.Comport == tmp; }))
                         {
                             // USB_MI is not copied into the detected entry.
                             USB_DeviceInfo_t testInfo = new USB_DeviceInfo_t();
