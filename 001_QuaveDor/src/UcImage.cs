@@ -46,7 +46,7 @@ namespace QuaveDor
 
         public void Upload_Progress(int percent)
         {
-            pbUpload.Value = Math.Max(pbUpload.Minimum, Math.Min(pbUpload.Maximum, percent));
+            pbUpload.Value = percent;
             pbUpload.Refresh();
         }
 

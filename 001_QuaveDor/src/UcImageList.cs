@@ -63,7 +63,6 @@ namespace QuaveDor
         /// </summary>
         public void DownloadImageList(List<UcImageObj> list)
         {
-            if (list == null) return;
             ReplaceItems(list);
         }
 
@@ -126,7 +125,6 @@ namespace QuaveDor
             ClearControl();
             foreach (UcImageObj obj in list)
             {
-                if (obj == null) continue;
                 AddImage(obj.Imagefile, obj.IsGlobalUpdate, obj.Interval);
             }
             flpImages.ResumeLayout();
