@@ -184,7 +184,7 @@ namespace BrimeVo
                 Time = time,
                 OTP = otp
             };
-            return Write(Command_t.CMD_WriteRunInfo, info.Parameter, ToBytes(info).Skip(HeadLength).ToArray(), true);
+            return WriteRecord(Command_t.CMD_WriteRunInfo, info, true);
         }
 
         public bool ReadRunInfo(int index, out RunImage_Info_t info)
@@ -232,7 +232,7 @@ namespace BrimeVo
                 SizeIndex = (PanelSize)size,
                 Temperature = (short)temperature
             };
-            return Write(Command_t.CMD_WriteBootInfo, info.Parameter, ToBytes(info).Skip(HeadLength).ToArray(), wait);
+            return WriteRecord(Command_t.CMD_WriteBootInfo, info, wait);
         }
 
         public bool ReadBootInfo(int index, out Boot_Info_t info)
@@ -242,8 +242,6 @@ namespace BrimeVo
         #endregion
 
         #region Packets
-        static readonly int HeadLength = Marshal.SizeOf(typeof(Flash_Parameter_Info_t));
-
         static Flash_Parameter_Info_t Head(uint address, int length)
         {
             return new Flash_Parameter_Info_t() { Address = address, Length = (ushort)length };
@@ -259,6 +257,15 @@ namespace BrimeVo
         {
             byte[] data;
             return Request(cmd, ToBytes(head).Concat(bytes).ToArray(), wait, AnswerTimeout, out data);
+        }
+
+        /// <summary>
+        /// A function-block record is its own write command's payload: the head, then the stored bytes.
+        /// </summary>
+        bool WriteRecord<T>(Command_t cmd, T record, bool wait) where T : struct
+        {
+            byte[] data;
+            return Request(cmd, ToBytes(record), wait, AnswerTimeout, out data);
         }
 
         /// <summary>
