@@ -5,16 +5,14 @@
  * Windows GDI, and the global dllmap sends gdi32.dll to libgdiplus, which lacks these
  * functions. Under Mono a "HBITMAP" is a libgdiplus GpBitmap* (Bitmap.GetHbitmap returns a
  * clone, Image.FromHbitmap clones one), so this library builds the same few operations on
- * libgdiplus (loaded with dlopen): a DIB section is a palettized GpBitmap over memory owned
- * here, and BitBlt(SRCCOPY) quantizes each source pixel to the nearest palette entry, which
+ * libgdiplus: a DIB section is a palettized GpBitmap over memory owned here, and BitBlt(SRCCOPY) quantizes each source pixel to the nearest palette entry, which
  * is what GDI does when blitting into a palettized DIB.
  * Only what that method needs is supported: 1, 4 and 8 bpp BI_RGB DIBs with DIB_RGB_COLORS,
  * and SRCCOPY into such a DIB. The DIB memory is top-down (the returned bits pointer is the
  * top row), unlike a Windows DIB with positive biHeight; the caller never reads it.
- * Build: gcc -shared -fPIC -O2 -o <out>/libgdi32.so stubs/gdi32/gdi32.c -ldl
+ * Built by 002_BrimeVo/BrimeVo.csproj where the OS is not Windows:
+ *   gcc -shared -fPIC -O2 -o <out>/libgdi32.so stubs/gdi32/gdi32.c -lgdiplus
  */
-#define _GNU_SOURCE
-#include <dlfcn.h>
 #include <pthread.h>
 #include <stdint.h>
 #include <stdlib.h>
@@ -22,45 +20,16 @@
 
 #define EXPORT __attribute__((visibility("default")))
 
-/* ---- the few libgdiplus entry points used ---- */
-typedef int (*CreateBitmapFromScan0_fn)(int w, int h, int stride, int fmt, uint8_t *scan0, void **bmp);
-typedef int (*SetImagePalette_fn)(void *img, const void *palette);
-typedef int (*BitmapGetPixel_fn)(void *bmp, int x, int y, uint32_t *argb);
-typedef int (*GetImageDim_fn)(void *img, uint32_t *v);
-typedef int (*DisposeImage_fn)(void *img);
-
-static struct {
-    int loaded;
-    CreateBitmapFromScan0_fn CreateBitmapFromScan0;
-    SetImagePalette_fn SetImagePalette;
-    BitmapGetPixel_fn BitmapGetPixel;
-    GetImageDim_fn GetImageWidth, GetImageHeight;
-    DisposeImage_fn DisposeImage;
-} gp;
+/* ---- the few libgdiplus entry points used (linked with -lgdiplus, the library Mono's
+ * System.Drawing has loaded, so handles are shared) ---- */
+extern int GdipCreateBitmapFromScan0(int w, int h, int stride, int fmt, uint8_t *scan0, void **bmp);
+extern int GdipSetImagePalette(void *img, const void *palette);
+extern int GdipBitmapGetPixel(void *bmp, int x, int y, uint32_t *argb);
+extern int GdipGetImageWidth(void *img, uint32_t *v);
+extern int GdipGetImageHeight(void *img, uint32_t *v);
+extern int GdipDisposeImage(void *img);
 
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
-
-/* Called with lock held. The same soname Mono already loaded, so handles are shared. */
-static int load_gdiplus(void)
-{
-    void *lib;
-    if (gp.loaded)
-        return gp.loaded > 0;
-    lib = dlopen("libgdiplus.so.0", RTLD_NOW | RTLD_GLOBAL);
-    if (!lib)
-        lib = dlopen("libgdiplus.so", RTLD_NOW | RTLD_GLOBAL);
-    if (lib) {
-        gp.CreateBitmapFromScan0 = (CreateBitmapFromScan0_fn)dlsym(lib, "GdipCreateBitmapFromScan0");
-        gp.SetImagePalette = (SetImagePalette_fn)dlsym(lib, "GdipSetImagePalette");
-        gp.BitmapGetPixel = (BitmapGetPixel_fn)dlsym(lib, "GdipBitmapGetPixel");
-        gp.GetImageWidth = (GetImageDim_fn)dlsym(lib, "GdipGetImageWidth");
-        gp.GetImageHeight = (GetImageDim_fn)dlsym(lib, "GdipGetImageHeight");
-        gp.DisposeImage = (DisposeImage_fn)dlsym(lib, "GdipDisposeImage");
-    }
-    gp.loaded = (lib && gp.CreateBitmapFromScan0 && gp.SetImagePalette && gp.BitmapGetPixel &&
-                 gp.GetImageWidth && gp.GetImageHeight && gp.DisposeImage) ? 1 : -1;
-    return gp.loaded > 0;
-}
 
 /* ---- Windows structures (same layout as EPDImageIO.BITMAPINFO) ---- */
 typedef struct {
@@ -249,15 +218,15 @@ EXPORT void *CreateDIBSection(void *hdc, const BITMAPINFOHEADER *bmi, uint32_t u
     /* Fails (GdiplusNotInitialized) unless System.Drawing has started GDI+ already; the caller
      * has, through GetHbitmap. Starting it from here makes Mono start it a second time later,
      * and then images leak. */
-    st = load_gdiplus() ? gp.CreateBitmapFromScan0(w, h, stride, fmt, dib->bits, &bmp) : -1;
+    st = GdipCreateBitmapFromScan0(w, h, stride, fmt, dib->bits, &bmp);
     if (st != 0 || !bmp) {
         pthread_mutex_unlock(&lock);
         free(dib->bits);
         free(dib);
         return NULL;
     }
-    if (gp.SetImagePalette(bmp, &pal) != 0) {
-        gp.DisposeImage(bmp);
+    if (GdipSetImagePalette(bmp, &pal) != 0) {
+        GdipDisposeImage(bmp);
         pthread_mutex_unlock(&lock);
         free(dib->bits);
         free(dib);
@@ -282,8 +251,7 @@ EXPORT int DeleteObject(void *h)
     dib = find_dib(h);
     if (dib)
         unlink_obj(dib);
-    if (load_gdiplus())
-        gp.DisposeImage(h); /* the DIB's GpBitmap, or a Bitmap.GetHbitmap clone */
+    GdipDisposeImage(h); /* the DIB's GpBitmap, or a Bitmap.GetHbitmap clone */
     pthread_mutex_unlock(&lock);
     if (dib) {
         free(dib->bits);
@@ -362,8 +330,7 @@ EXPORT int BitBlt(void *hdcDst, int xDst, int yDst, int w, int h, void *hdcSrc, 
     sdc = find_dc(hdcSrc);
     dib = ddc ? find_dib(ddc->selected) : NULL;
     src = sdc ? sdc->selected : NULL;
-    if (dib && src && load_gdiplus() && gp.GetImageWidth(src, &sw) == 0 &&
-        gp.GetImageHeight(src, &sh) == 0) {
+    if (dib && src && GdipGetImageWidth(src, &sw) == 0 && GdipGetImageHeight(src, &sh) == 0) {
         ok = 1;
         for (y = 0; y < h; y++) {
             int dy = yDst + y, sy = ySrc + y;
@@ -374,7 +341,7 @@ EXPORT int BitBlt(void *hdcDst, int xDst, int yDst, int w, int h, void *hdcSrc, 
                 uint32_t rgb;
                 if (dx < 0 || dx >= dib->width || sx < 0 || sx >= (int)sw)
                     continue;
-                if (gp.BitmapGetPixel(src, sx, sy, &argb) != 0) {
+                if (GdipBitmapGetPixel(src, sx, sy, &argb) != 0) {
                     ok = 0;
                     continue;
                 }
