@@ -5,8 +5,9 @@
  * Windows GDI, and the global dllmap sends gdi32.dll to libgdiplus, which lacks these
  * functions. Under Mono a "HBITMAP" is a libgdiplus GpBitmap* (Bitmap.GetHbitmap returns a
  * clone, Image.FromHbitmap clones one), so this library builds the same few operations on
- * libgdiplus: a DIB section is a palettized GpBitmap over memory owned here, and BitBlt(SRCCOPY) quantizes each source pixel to the nearest palette entry, which
- * is what GDI does when blitting into a palettized DIB.
+ * libgdiplus: a DIB section is a palettized GpBitmap over memory owned here, and
+ * BitBlt(SRCCOPY) quantizes each source pixel to the nearest palette entry, which is what
+ * GDI does when blitting into a palettized DIB.
  * Only what that method needs is supported: 1, 4 and 8 bpp BI_RGB DIBs with DIB_RGB_COLORS,
  * and SRCCOPY into such a DIB. The DIB memory is top-down (the returned bits pointer is the
  * top row), unlike a Windows DIB with positive biHeight; the caller never reads it.
