@@ -90,6 +90,37 @@ namespace QuaveDor.Tests
         }
 
         [Fact]
+        public void Start_SelectsTheBoardsPortPastAPortThatDoesNotAnswer()
+        {
+            using (BoardLine dead = new BoardLine(false))
+            using (BoardLine live = new BoardLine(true))
+            {
+                BoardLine.ListPorts(dead.Host, live.Host);
+                frmApps form = Open();
+                Assert.True(Get<bool>(form, "IsConnectBoard"));
+                Assert.Equal(live.Host, ((USB_DeviceInfo_t)Get<ComboBox>(form, "cbPort").SelectedItem).Comport);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AutoRun_WithAnEmptyImageList_LeavesTheButtonsAsTheyWere()
+        {
+            using (BoardLine live = new BoardLine(true))
+            {
+                BoardLine.ListPorts(live.Host);
+                frmApps form = Open();
+                Button[] buttons = { Get<Button>(form, "butStartAutoRun"), Get<Button>(form, "butStartAutoRunB"), Get<Button>(form, "butStopSutoRun") };
+                bool[] before = buttons.Select(b => b.Enabled).ToArray();
+                Assert.True(before[0]);
+                Call(form, "butStartAutoRunB_Click", null, EventArgs.Empty);
+                Call(form, "butStartAutoRun_Click", null, EventArgs.Empty);
+                Assert.Equal(before, buttons.Select(b => b.Enabled));
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void Bitmap_ConvertsAnImageToCArrayRows()
         {
             BoardLine.ListPorts();

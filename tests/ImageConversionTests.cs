@@ -81,8 +81,20 @@ namespace QuaveDor.Tests
             Assert.Equal(5, packets.Count);
             Assert.Equal(rows, packets.SelectMany(p => p));
 
-            // The Bitmap tab's payload is Width / 8, so a panel narrower than 8 gives no data.
+            // A payload of zero gives no data.
             Assert.Null(new EPDDevice().ImageToMatrix(file, panel, 0));
+        }
+
+        [Fact]
+        public void Rows_OfAWidthThatIsNotAMultipleOf8_KeepTheirLastPixelsAndStayInStep()
+        {
+            // 100 pixels: 13 bytes a row, the last one half used; black over the left half.
+            string file = Picture(100, 48, (x, y) => x < 50 ? Color.Black : Color.White);
+            List<byte[]> rows = new EPDDevice().ImageToMatrix(file, Custom(100, 48, ImageType_t.TwoColor), 13);
+            Assert.Equal(48, rows.Count);
+            Assert.Equal(new byte[] { 0, 0, 0, 0, 0, 0, 0x3F, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, rows[0].Take(12));
+            Assert.Equal(0xF0, rows[0][12] & 0xF0);
+            Assert.All(rows, r => Assert.Equal(rows[0], r));
         }
 
         [Fact]

@@ -177,8 +177,9 @@ namespace QuaveDor
             }
             if (Isfind == false)
             {
-                // Falls back to the first port when the saved one is not listed.
-                if (cbPort.Items.Count > 0) cbPort.SelectedIndex = 0;
+                // Falls back to the first port when the saved one is not listed and no port is
+                // selected yet.
+                if (cbPort.Items.Count > 0 && cbPort.SelectedIndex < 0) cbPort.SelectedIndex = 0;
             }
         }
         //=============================================================================
@@ -1133,7 +1134,7 @@ namespace QuaveDor
                         if (i == 0)
                         {
                             ShowFastInfo("The image's memory is empty.");
-                            break;
+                            return;
                         }
                         else
                             break;
@@ -1165,17 +1166,17 @@ namespace QuaveDor
             catch { }
         }
 
-        private void SetSutorun(AutoRunMode_t autorunMode)
+        private bool SetSutorun(AutoRunMode_t autorunMode)
         {
             try
             {
                 List<UcImage> ImgList = UcEpdImageList.GetImgList();
-                if (ImgList.Count == 0) return;
+                if (ImgList.Count == 0) return false;
                 SelectEPDDevice_Info();
                 if (BrimeVo_Comm == null || !BrimeVo_Comm.IsConnection)
                 {
                     ShowFastInfo("The EXT2 board is not connected.", Color.Red);
-                    return;
+                    return false;
                 }
                 PanelImage_Info_t ImageInfo = (PanelImage_Info_t)cbPanelSize.SelectedItem;
                 PanelDriverSupport_Info_t Info = (PanelDriverSupport_Info_t)cbPanelType.SelectedItem;
@@ -1226,22 +1227,21 @@ namespace QuaveDor
                 // alone, and GetBoardInfo_AutoRunState reads its Mark and IsRun back at connect.
                 BrimeVo_Comm.EraseBootInfo(0, true);
                 BrimeVo_Comm.WriteBootInfo(0, 0, autorunMode, true, Info.EPDDriverIndex, (int)Info.PanelImage_Info.SizeIndex, USE_Temperature_Sensor);
+                return true;
             }
-            catch { }
+            catch { return false; }
         }
         private void butStartAutoRunB_Click(object sender, EventArgs e)
         {
-            // These button states change even when SetSutorun returns early or swallows an
-            // exception.
-            SetSutorun(AutoRunMode_t.ARM_BUTTON);
+            if (!SetSutorun(AutoRunMode_t.ARM_BUTTON)) return;
             butStartAutoRunB.Enabled = false;
             butStartAutoRun.Enabled = true;
             butStopSutoRun.Enabled = true;
-            ShowFastInfo("Enable Start AutoRun by Interval.");
+            ShowFastInfo("Enable Start AutoRun by Button.");
         }
         private void butStartAutoRun_Click(object sender, EventArgs e)
         {
-            SetSutorun(AutoRunMode_t.ARM_INTERVAL);
+            if (!SetSutorun(AutoRunMode_t.ARM_INTERVAL)) return;
             butStartAutoRun.Enabled = false;
             butStartAutoRunB.Enabled = true;
             butStopSutoRun.Enabled = true;
@@ -1417,10 +1417,10 @@ namespace QuaveDor
                 }
 
                 if (!File.Exists(Con_SelFile)) return;
-                // Row length in bytes is Width / 8 with integer division, e.g. 200 gives 25 and
-                // 250 gives 31. An empty or non-numeric width or height makes Int32.Parse throw,
+                // Row length in bytes is Width / 8 rounded up, e.g. 200 gives 25 and 250 gives
+                // 32. An empty or non-numeric width or height makes Int32.Parse throw,
                 // and the catch leaves the previous output in place.
-                List<byte[]> ImgBMList = new EPDDevice().ImageToMatrix(Con_SelFile, sTempFile, cgSize, cgSize.Width / 8);
+                List<byte[]> ImgBMList = new EPDDevice().ImageToMatrix(Con_SelFile, sTempFile, cgSize, (cgSize.Width + 7) / 8);
                 Bitmap img = new EPDImageIO().ScalePicboxImage(sTempFile, picBitmap2.Width, picBitmap2.Height);
                 picBitmap2.Image = (Bitmap)img.Clone();
                 img.Dispose();
@@ -1449,7 +1449,7 @@ namespace QuaveDor
                     Application.DoEvents();
                     if (i == MidIndex)
                     {
-                        outString.AppendLine("//----------Image1----------");
+                        outString.AppendLine("//----------Image2----------");
                         start = MidIndex;
                     }
 

@@ -157,11 +157,11 @@ namespace BrimeVo
                 ms.Read(data, 0, data.Length);
                 ms.Close();
 
-                // Bytes per row are computed with integer division, so a 1 bpp width that is not a
-                // multiple of 8 loses its last partial byte. tmp_sring and linelen are equal, so
-                // mod is always 0 and no zero fill is added.
-                int tmp_sring = width * ((byte)PanelInfo.BPP) / 8;
-                int linelen = width * ((byte)PanelInfo.BPP) / 8;
+                // Bytes per row are rounded up, so a 1 bpp width that is not a multiple of 8 keeps
+                // its last partial byte. tmp_sring and linelen are equal, so mod is always 0 and
+                // no zero fill is added.
+                int tmp_sring = (width * ((byte)PanelInfo.BPP) + 7) / 8;
+                int linelen = (width * ((byte)PanelInfo.BPP) + 7) / 8;
                 int mod = tmp_sring - linelen;
                 // Each BMP row is padded to a multiple of 4 bytes, so those pad bytes are skipped
                 // after every row. A 152-pixel 1 bpp row is 19 bytes, so addbyte is 1. The % 4
