@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -118,6 +119,73 @@ namespace QuaveDor.Tests
                 Assert.Equal(before, buttons.Select(b => b.Enabled));
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void ImageFolder_ListsItsPictures_AndTheSelectedOneIsWhatDownloadSends()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "images-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string[] names = { "a.png", "b.jpg", "c.bmp" };
+            ImageFormat[] formats = { ImageFormat.Png, ImageFormat.Jpeg, ImageFormat.Bmp };
+            for (int i = 0; i < names.Length; i++)
+            {
+                using (Bitmap bmp = new Bitmap(264, 176, PixelFormat.Format24bppRgb))
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    g.FillRectangle(Brushes.Black, 0, 0, 60 * (i + 1), 176);
+                    bmp.Save(Path.Combine(dir, names[i]), formats[i]);
+                }
+            }
+            File.WriteAllText(Path.Combine(dir, "notes.txt"), "not a picture");
+            using (BoardLine live = new BoardLine(true))
+            {
+                BoardLine.ListPorts(live.Host);
+                frmApps form = Open();
+                // As the folder button does once a folder is chosen.
+                Call(form, "AddImageFolder", dir);
+                Call(form, "LoadFolderImageList");
+                ListView list = Get<ListView>(form, "listImage");
+                Assert.Equal(names, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n));
+
+                list.Items.Cast<ListViewItem>().First(i => i.Text == "c.bmp").Selected = true;
+                Call(form, "listImage_MouseClick", null, null);
+                Call(form, "btnDownload_Click", null, EventArgs.Empty);
+                PanelImage_Info_t panel = ((PanelDriverSupport_Info_t)Get<ComboBox>(form, "cmbPanelType").SelectedItem).PanelImage_Info;
+                byte[] sent = new EPDDevice().ImageToMatrix(Path.Combine(dir, "c.bmp"), panel, Memory_Map.PayloadLen).SelectMany(p => p).ToArray();
+                form.Close();
+                // The board's flash is blank at first; the download goes to one of the rotating
+                // temporary blocks.
+                byte[] flash = File.ReadAllBytes(live.Flash);
+                Assert.Contains(Enumerable.Range(0, 63), b => new ArraySegment<byte>(flash, b * Memory_Map.BlockSize, sent.Length).SequenceEqual(sent));
+            }
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void PanelChoice_ListsTheDriversOfTheSize_AndModelNameSearchNarrowsThem()
+        {
+            BoardLine.ListPorts();
+            frmApps form = Open();
+            ComboBox cbSize = Get<ComboBox>(form, "cbSize");
+            ComboBox cmbPanelType = Get<ComboBox>(form, "cmbPanelType");
+            CheckBox chkOTP = Get<CheckBox>(form, "chkOTP");
+            // No 1.44" driver has OTP, every 2.87" one has.
+            foreach (string size in new[] { "1.44\"", "2.87\"" })
+            {
+                cbSize.SelectedIndex = cbSize.Items.Cast<PanelImage_Info_t>().ToList().FindIndex(p => p.SizeName == size);
+                PanelDriverSupport_Info_t[] drivers = EPDDevice.EPDDriverSupportList.Where(d => d.PanelImage_Info.SizeName == size).ToArray();
+                Assert.Equal(drivers.Select(d => d.Name).OrderBy(n => n), cmbPanelType.Items.Cast<PanelDriverSupport_Info_t>().Select(d => d.Name));
+                Assert.Equal(size == "2.87\"", chkOTP.Checked);
+                Assert.Equal(chkOTP.Checked, chkOTP.Enabled);
+            }
+
+            Get<TextBox>(form, "txtModuleName").Text = "E1C271E015";
+            Call(form, "butModuleNameSearch_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "2.71\"" }, cbSize.Items.Cast<PanelImage_Info_t>().Select(p => p.SizeName));
+            Assert.Equal(new[] { "iTC_271_Spectra_Monochrome", "iTC_271_Spectra_Color" }, cmbPanelType.Items.Cast<PanelDriverSupport_Info_t>().Select(d => d.Name));
+            form.Close();
         }
 
         [Fact]

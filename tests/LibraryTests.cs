@@ -61,6 +61,39 @@ namespace QuaveDor.Tests
             File.Delete(file);
         }
 
+        [Fact]
+        public void ModelName_GivesTheDriversOfAKnownName_ThePartsOfAnUnknownOne_AndFalseForAShortOne()
+        {
+            List<PanelDriverSupport_Info_t> drivers;
+            Assert.True(PELBENEX_ModelName.GetEPD_BarCode_Info("E1C271E015", out drivers));
+            Assert.Equal(new[] { "iTC_271_Spectra_Monochrome", "iTC_271_Spectra_Color" }, drivers.Select(d => d.Name));
+            Assert.All(drivers, d => Assert.Equal("2.71\"", d.PanelImage_Info.SizeName));
+
+            // No 1.44" Spectra panel is supported, but the name still parses.
+            Assert.False(PELBENEX_ModelName.GetEPD_BarCode_Info("e1c144e015", out drivers));
+            string size, driverIC, driverName;
+            Assert.True(PELBENEX_ModelName.GetEPD_BarCode_Info("e1c144e015", out size, out driverIC, out driverName));
+            Assert.Equal("1.44\"", size);
+            Assert.Equal("iTC", driverIC);
+            Assert.Equal("iTC_144_Spectra", driverName);
+
+            Assert.False(PELBENEX_ModelName.GetEPD_BarCode_Info("E1C271E01", out drivers));
+            Assert.False(PELBENEX_ModelName.GetEPD_BarCode_Info("E1C271E01", out size, out driverIC, out driverName));
+        }
+
+        [Fact]
+        public void DriverListFile_LoadsBackWhatWasSavedWithAnEdit()
+        {
+            string file = Path.GetTempFileName();
+            new EPDDevice().SaveSupportEPDDriver(file);
+            File.WriteAllText(file, File.ReadAllText(file).Replace("\"Name\":\"iTC_215_Aurora_Mb\"", "\"Name\":\"iTC_215_Edited\""));
+            PanelDriverSupport_Info_t[] loaded = new EPDDevice().loadSupportEPDDriver(file);
+            Assert.Equal(EPDDevice.EPDDriverSupportList.Select(d => d.Name == "iTC_215_Aurora_Mb" ? "iTC_215_Edited" : d.Name), loaded.Select(d => d.Name));
+            Assert.Equal(EPDDevice.EPDDriverSupportList.Select(d => new { d.EPDDriverIndex, d.SupportPartial, d.SupportOTP, d.PanelImage_Info.SizeIndex, d.PanelImage_Info.Width }),
+                loaded.Select(d => new { d.EPDDriverIndex, d.SupportPartial, d.SupportOTP, d.PanelImage_Info.SizeIndex, d.PanelImage_Info.Width }));
+            File.Delete(file);
+        }
+
         static void WaitFor(List<string> events, int count)
         {
             for (int i = 0; i < 100 && events.Count < count; i++)
