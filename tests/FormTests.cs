@@ -158,7 +158,7 @@ namespace QuaveDor.Tests
                 // The board's flash is blank at first; the download goes to one of the rotating
                 // temporary blocks.
                 byte[] flash = File.ReadAllBytes(live.Flash);
-                Assert.Contains(Enumerable.Range(0, 63), b => new ArraySegment<byte>(flash, b * Memory_Map.BlockSize, sent.Length).SequenceEqual(sent));
+                Assert.Contains(Enumerable.Range(Memory_Map.TemporaryMinSize, Memory_Map.TemporaryMaxSize - Memory_Map.TemporaryMinSize + 1), b => new ArraySegment<byte>(flash, b * Memory_Map.BlockSize, sent.Length).SequenceEqual(sent));
             }
             Directory.Delete(dir, true);
         }
