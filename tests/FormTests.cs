@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -91,15 +92,22 @@ namespace QuaveDor.Tests
         }
 
         [Fact]
-        public void Start_SelectsTheBoardsPortPastAPortThatDoesNotAnswer()
+        public void Start_SelectsTheBoardsPortPastAPortThatDoesNotAnswer_AndKeepsTheBoardWhenAnotherDeviceArrives()
         {
             using (BoardLine dead = new BoardLine(false))
             using (BoardLine live = new BoardLine(true))
             {
-                BoardLine.ListPorts(dead.Host, live.Host);
+                string ports = BoardLine.ListPorts(dead.Host, live.Host);
                 frmApps form = Open();
                 Assert.True(Get<bool>(form, "IsConnectBoard"));
                 Assert.Equal(live.Host, ((USB_DeviceInfo_t)Get<ComboBox>(form, "cbPort").SelectedItem).Comport);
+
+                // An arrival detaches the port; the search that follows finds the board again.
+                File.AppendAllText(ports, "COM3\tACPI\\PNP0501\\1\tCommunications Port\n");
+                RichTextBox info = Get<RichTextBox>(form, "rbBoardInfo");
+                Pump(() => info.Text.Split(new[] { "is connected to EXT2 board" }, StringSplitOptions.None).Length == 3);
+                Call(form, "butErEntire_Click", null, EventArgs.Empty);
+                Assert.Equal("Cleaned Flash memory completed.", Get<ToolStripStatusLabel>(form, "tsslState").Text);
                 form.Close();
             }
         }
@@ -118,6 +126,30 @@ namespace QuaveDor.Tests
                 Call(form, "butStartAutoRun_Click", null, EventArgs.Empty);
                 Assert.Equal(before, buttons.Select(b => b.Enabled));
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void FastUpload_OfAPictureThatCouldNotBeSent_SendsItTheNextTime()
+        {
+            using (BoardLine live = new BoardLine(true))
+            {
+                BoardLine.ListPorts(live.Host);
+                frmApps form = Open();
+                string file = Path.Combine(live.Dir, "later.png");
+                Get<UcImageList>(form, "UcEpdImageList").DownloadImageList(new List<UcImageObj> { new UcImageObj() { Imagefile = file, IsGlobalUpdate = true } });
+                // The picture is not there yet, so it cannot be converted.
+                Call(form, "butUpload_Click", null, EventArgs.Empty);
+                ToolStripStatusLabel state = Get<ToolStripStatusLabel>(form, "tsslState");
+                Assert.StartsWith("Failed to upload image: 1", state.Text);
+
+                File.Copy(BoardLine.MakeImage(), file);
+                Call(form, "butUpload_Click", null, EventArgs.Empty);
+                Assert.Equal("Completed!", state.Text);
+                PanelImage_Info_t panel = ((PanelDriverSupport_Info_t)Get<ComboBox>(form, "cbPanelType").SelectedItem).PanelImage_Info;
+                byte[] sent = new EPDDevice().ImageToMatrix(file, panel, Memory_Map.PayloadLen).SelectMany(p => p).ToArray();
+                form.Close();
+                Assert.Equal(sent, File.ReadAllBytes(live.Flash).Take(sent.Length));
             }
         }
 

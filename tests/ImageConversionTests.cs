@@ -98,6 +98,30 @@ namespace QuaveDor.Tests
         }
 
         [Fact]
+        public void ThreeColourPanels_TurnedAQuarter_GiveBothPlanesOfTheTurnedPicture()
+        {
+            string file = Picture(40, 10, (x, y) => x < 8 ? Color.Black : x < 16 ? Color.Red : Color.White);
+            foreach (ImageType_t type in new[] { ImageType_t.ThreeColor, ImageType_t.ThreeColor_Ex })
+            {
+                PanelImage_Info_t panel = new PanelImage_Info_t("Custom", PanelSize.sCustom, 40, 10, BPP_t.BPP1, type, RotateFlipType.RotateNoneFlipNone, RotateFlipType.Rotate90FlipNone, false);
+                // 40 rows of 2 bytes in each plane; 8 of them start with 8 pixels of the plane's colour.
+                byte[] data = Convert(file, panel, 160);
+                byte ink = type == ImageType_t.ThreeColor ? (byte)0x00 : (byte)0xFF;
+                Assert.Equal(new[] { 8, 8 }, new[] { 0, 80 }.Select(plane => Enumerable.Range(0, 40).Count(r => data[plane + 2 * r] == ink)));
+            }
+        }
+
+        [Fact]
+        public void APicture_OpenElsewhereForReadingOnly_IsStillConverted()
+        {
+            string file = Picture(40, 10, (x, y) => x < 8 ? Color.Black : Color.White);
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.Equal(0x00, Convert(file, Custom(40, 10, ImageType_t.TwoColor), 50)[0]);
+            }
+        }
+
+        [Fact]
         public void ExTypes_GiveTheInverseOfTheirPlainTypes()
         {
             string file = Picture(40, 10, (x, y) => x < 8 ? Color.Black : x < 16 ? Color.Red : Color.White);

@@ -20,6 +20,8 @@ namespace QuaveDor.Tests
             Assert.Equal(16u, Memory_Map.GetFunBootAddress(1) - Memory_Map.GetFunBootAddress(0));
             Assert.Equal(16u, Memory_Map.GetFunRunAddress(1) - Memory_Map.GetFunRunAddress(0));
             Assert.True(Memory_Map.GetFunRunAddress(Memory_Map.FastUpdateImageList_Max) <= Memory_Map.FunRunAddress + Memory_Map.funBlockSize);
+            // The rotating temporary blocks stay clear of the function block, cycle after cycle.
+            Assert.All(Enumerable.Range(0, 30).Select(i => Memory_Map.GetTemporaryAddress()), b => Assert.InRange(b, Memory_Map.TemporaryMinSize, Memory_Map.TemporaryMaxSize));
         }
 
         [Fact]
@@ -35,6 +37,8 @@ namespace QuaveDor.Tests
                 "COM5\tUSB\\VID_2047&PID_0013&MI_00\\7\tOther interface",
             });
             Environment.SetEnvironmentVariable("WMI_SERIALPORTS", file);
+            // A disposed device object leaves the shared list usable.
+            new EPDDevice().Dispose();
             Assert.True(EPDDevice.CheckUSB_Device());
             Assert.Equal(new[] { "COM10", "COM1" }, EPDDevice.ExistDeviceAry.Select(d => d.Comport));
             Assert.Equal(115200, EPDDevice.ExistDeviceAry[0].Baudrate);

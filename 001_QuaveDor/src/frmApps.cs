@@ -111,9 +111,8 @@ namespace QuaveDor
                     try
                     {
                         Invoke_ShowInfo("The EXT2 board is not connected.");
-                        // Clearing IsConnectBoard lets searchComport probe again. On arrival the
-                        // flag is left as is, so searchComport returns at once while a board is
-                        // still marked connected.
+                        // Clearing IsConnectBoard lets searchComport probe again, here and on
+                        // arrival, where the port has just been detached as well.
                         IsConnectBoard = false;
                         // The search touches form controls, so it is marshalled with Invoke.
                         // Exceptions, e.g. while the form is closing, are swallowed.
@@ -132,6 +131,7 @@ namespace QuaveDor
                     BrimeVo_Comm.Comport_detach();
                     try
                     {
+                        IsConnectBoard = false;
                         this.Invoke(new SearchComportDelegate(searchComport));
                     }
                     catch { }
@@ -242,6 +242,8 @@ namespace QuaveDor
             Graphics grap = Graphics.FromImage(bmp);
             using (Pen p = new Pen(Color.Blue, 3))
                 grap.DrawRectangle(p, 0, 0, bmp.Width, bmp.Height);
+            grap.Dispose();
+            img.Dispose();
             return bmp;
         }
         //=============================================================================
@@ -250,7 +252,7 @@ namespace QuaveDor
             try
             {
                 // While a board is marked connected, searching does nothing; USBDetect_Event
-                // clears the flag on removal.
+                // clears the flag on removal and arrival.
                 if (IsConnectBoard) return;
                 cbPort.Items.Clear();
                 if (EPDDevice.CheckUSB_Device())
@@ -429,7 +431,7 @@ namespace QuaveDor
                         imlLargeIcons.ImageSize = new Size(width, height);
                     }
                     imlLargeIcons.Images.Add(img);
-                    listImage.AddRow(n++, fileInfo.Name, new string[] { fileInfo.GetType().ToString(), fileInfo.Length.ToString() });
+                    listImage.AddRow(n++, fileInfo.Name, new string[] { fileInfo.Extension, fileInfo.Length.ToString() });
                 }
             }
             catch
@@ -568,6 +570,7 @@ namespace QuaveDor
         private void ShowImagetoPicbox(string imagefile)
         {
             Bitmap img = new EPDImageIO().ScalePicboxImage(imagefile, picSelImage.Width, picSelImage.Height);
+            if (picSelImage.Image != null) picSelImage.Image.Dispose();
             picSelImage.Image = (Bitmap)img.Clone();
             img.Dispose();
         }
@@ -924,6 +927,7 @@ namespace QuaveDor
                 List<UcImage> ImgList = UcEpdImageList.GetImgList();
                 // An empty list returns before BackupList is touched.
                 if (ImgList.Count <= 0) return;
+                int uploaded = ImgList.Count;
                 for (int i = 0; i < ImgList.Count; i++)
                 {
                     // A slot is skipped when the same path was uploaded to the same position last
@@ -940,11 +944,15 @@ namespace QuaveDor
                         Application.DoEvents();
                         ImgList[i].Upload_Progress(30);
                         // Flash slot i is erased before image i is written to it.
-                        BrimeVo_Comm.EraseFlash(i, true);
+                        bool erased = BrimeVo_Comm.EraseFlash(i, true);
                         Thread.Sleep(100);
                         Application.DoEvents();
                         ImgList[i].Upload_Progress(60);
-                        BrimeVo_Comm.SendImageFile(i, file, Info.PanelImage_Info, Path.GetFileNameWithoutExtension(file));
+                        if (!erased || !BrimeVo_Comm.SendImageFile(i, file, Info.PanelImage_Info, Path.GetFileNameWithoutExtension(file)))
+                        {
+                            uploaded = i;
+                            break;
+                        }
                         ImgList[i].Upload_Progress(100);
                         //---
                         ShowFastInfo("Done of uploading images: " + (ImgList[i].index + 1).ToString() + " ." + Path.GetFileNameWithoutExtension(file));
@@ -955,11 +963,17 @@ namespace QuaveDor
                         ImgList[i].Upload_Progress(100);
                     }
                 }
-            // From here BackupList mirrors the image list position by position.
+            // From here BackupList mirrors the image list position by position, up to the first
+            // slot that could not be erased or written.
             BackupList.Clear();
-            for (int i = 0; i < ImgList.Count; i++)
+            for (int i = 0; i < uploaded; i++)
             {
                 BackupList.Add(ImgList[i].Imagefile);
+            }
+            if (uploaded < ImgList.Count)
+            {
+                ShowFastInfo("Failed to upload image: " + (uploaded + 1).ToString() + " ." + Path.GetFileNameWithoutExtension(ImgList[uploaded].Imagefile), Color.Red);
+                return;
             }
             progressBar1.Value = 100;
             ShowFastInfo("Completed!");

@@ -51,12 +51,11 @@ namespace BrimeVo
         {
             try
             {
-                // Clearing the static ExistDeviceAry and setting it to null affects every
-                // instance. CheckUSB_Device will then fail on the null list until it is set again.
+                // Clearing the static ExistDeviceAry affects every instance; the next
+                // CheckUSB_Device fills it again.
                 outMatrix.Clear();
                 outMatrix = null;
                 ExistDeviceAry.Clear();
-                ExistDeviceAry = null;
                 GC.Collect();
             }
             catch { }

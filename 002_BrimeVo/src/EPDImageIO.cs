@@ -19,8 +19,10 @@ namespace BrimeVo
         public Image ReadImage(string imgPath)
         {
             Image img = null;
-            using (System.IO.FileStream ofile = new System.IO.FileStream(imgPath, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, FileShare.ReadWrite, 8192))
-            { img = Image.FromStream(ofile); }
+            // The picture is copied, since an image from a stream needs that stream while it lives.
+            using (System.IO.FileStream ofile = new System.IO.FileStream(imgPath, System.IO.FileMode.Open, System.IO.FileAccess.Read, FileShare.ReadWrite, 8192))
+            using (Image src = Image.FromStream(ofile))
+            { img = new Bitmap(src); }
             return img;
         }
 
@@ -30,10 +32,10 @@ namespace BrimeVo
             Byte Temp_r, Temp_g, Temp_b;
 
             Image img = null;
-            // The image from ReadImage is copied into a new Bitmap and is not disposed here.
-            // Constructing the Bitmap throws rather than returning null, so the null check never
-            // fires.
-            Bitmap bmp_Source = new Bitmap(ReadImage(SourcePath));
+            // The image from ReadImage is copied into a new Bitmap and disposed. Constructing the
+            // Bitmap throws rather than returning null, so the null check never fires.
+            Bitmap bmp_Source;
+            using (Image src = ReadImage(SourcePath)) { bmp_Source = new Bitmap(src); }
             if (bmp_Source == null) { return null; }
 
             try
@@ -68,7 +70,7 @@ namespace BrimeVo
                     // Three-color output is one bitmap of double height. The red plane goes in the
                     // top half and the black plane in the bottom half. A pixel is red when R > 127
                     // and G, B < 128, and black when all three are below 128.
-                    tmp_1 = new Bitmap(panelInfo.Width, panelInfo.Height * 2);
+                    tmp_1 = new Bitmap(bmp_convert.Width, bmp_convert.Height * 2);
 
                     for (int w = 0; w < bmp_convert.Width; w++)
                     {
@@ -92,13 +94,14 @@ namespace BrimeVo
                     }
 
                     tmp = ConvertBitmapToGrayscale(tmp_1, (byte)panelInfo.BPP);
+                    tmp_1.Dispose();
 
                     img = (Image)tmp.Clone();
                     tmp.Dispose();
                 }
                 else if (panelInfo.Imagetype == ImageType_t.ThreeColor_Ex)
                 {
-                    tmp_1 = new Bitmap(panelInfo.Width, panelInfo.Height * 2);
+                    tmp_1 = new Bitmap(bmp_convert.Width, bmp_convert.Height * 2);
 
                     for (int w = 0; w < bmp_convert.Width; w++)
                     {
@@ -122,6 +125,7 @@ namespace BrimeVo
                     }
 
                     tmp = ConvertBitmapToGrayscale(tmp_1, (byte)panelInfo.BPP);
+                    tmp_1.Dispose();
 
                     img = (Image)tmp.Clone();
                     tmp.Dispose();
@@ -145,7 +149,9 @@ namespace BrimeVo
                             tmp.SetPixel(w, h, Color.FromArgb(tmpR, tmpG, tmpB));
                         }
                     }
-                    tmp = ConvertBitmapToGrayscale(tmp, (byte)panelInfo.BPP);
+                    tmp_1 = tmp;
+                    tmp = ConvertBitmapToGrayscale(tmp_1, (byte)panelInfo.BPP);
+                    tmp_1.Dispose();
 
                     img = (Image)tmp.Clone();
                     tmp.Dispose();
@@ -155,7 +161,9 @@ namespace BrimeVo
 
                     tmp = ConvertBitmapToGrayscale(bmp_convert, (byte)panelInfo.BPP);
                     img = (Image)tmp.Clone();
+                    tmp.Dispose();
                 }
+                bmp_convert.Dispose();
                 //儲存Bmp
                 if (SavePath != null && SavePath != "")
                 {
@@ -168,6 +176,7 @@ namespace BrimeVo
                 return (Bitmap)img;
             }
             catch { return null; }
+            finally { bmp_Source.Dispose(); }
         }
         private Bitmap ScaleImage(Bitmap pBmp, int pWidth, int pHeight)
         {
@@ -190,11 +199,12 @@ namespace BrimeVo
         {
             Bitmap pBmp = null;
             Bitmap bmp = null;
+            Image img = null;
             orgWidth = 0;
             orgHight = 0;
             try
             {
-                Image img = this.ReadImage(imagefile);
+                img = this.ReadImage(imagefile);
 
                 orgWidth = img.Width;
                 orgHight = img.Height;
@@ -231,6 +241,7 @@ namespace BrimeVo
             {
                 if (pBmp != null) { pBmp.Dispose(); }
                 if (bmp != null) { bmp.Dispose(); }
+                if (img != null) { img.Dispose(); }
             }
         }
         public Bitmap ScalePicboxImage(string imagefile, int Width, int Height)

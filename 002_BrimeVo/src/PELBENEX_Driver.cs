@@ -78,11 +78,11 @@ namespace BrimeVo
         }
         /// <summary>
         /// The counter is incremented before it is returned, so the first call gives 51. Calls
-        /// return 51 through 63, then 50 once the counter passes 62, and the cycle repeats.
+        /// return 51 through 62, then 50 once the counter has reached 62, and the cycle repeats.
         /// </summary>
         public static int GetTemporaryAddress()
         {
-            if (Temporaryindex < TemporaryMinSize || Temporaryindex > TemporaryMaxSize) { Temporaryindex = TemporaryMinSize; }
+            if (Temporaryindex < TemporaryMinSize || Temporaryindex >= TemporaryMaxSize) { Temporaryindex = TemporaryMinSize; }
             else { Temporaryindex++; }
             return Temporaryindex;
         }
