@@ -32,10 +32,9 @@ namespace BrimeVo
             Byte Temp_r, Temp_g, Temp_b;
 
             Image img = null;
-            // The image from ReadImage is copied into a new Bitmap and disposed. Constructing the
-            // Bitmap throws rather than returning null, so the null check never fires.
-            Bitmap bmp_Source;
-            using (Image src = ReadImage(SourcePath)) { bmp_Source = new Bitmap(src); }
+            // ReadImage returns its own Bitmap copy of the file, disposed at the end. It throws
+            // rather than returning null, so the null check never fires.
+            Bitmap bmp_Source = (Bitmap)ReadImage(SourcePath);
             if (bmp_Source == null) { return null; }
 
             try
