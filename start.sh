@@ -6,8 +6,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 source stubs/stubs.sh
-exe=001_QuaveDor/bin/Debug/net48/QuaveDor.exe
-if [ ! -f "$exe" ] || [ -n "$(find 001_QuaveDor 002_BrimeVo stubs -newer "$exe" \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' \) -print -quit)" ]; then
+exe=QuaveDor/bin/Debug/net48/QuaveDor.exe
+if [ ! -f "$exe" ] || [ -n "$(find QuaveDor BrimeVo stubs -newer "$exe" \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' \) -print -quit)" ]; then
     dotnet build QuaveDor.sln
 fi
 

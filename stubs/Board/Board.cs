@@ -1,5 +1,5 @@
 // Stand-in for the driver board that the program drives over a USB serial port. It runs on the far end of a pty pair made by socat, answers each
-// command of the packet format written down at the top of 002_BrimeVo/src/Communication.cs from a
+// command of the packet format written down at the top of BrimeVo/src/Communication.cs from a
 // flash image kept in a file, and prints one line per command. There is no panel: EPDShow reads
 // the image block and reports COG_OK, or the COG error given with --cog-error.
 //

@@ -11,7 +11,7 @@
  * Only what that method needs is supported: 1, 4 and 8 bpp BI_RGB DIBs with DIB_RGB_COLORS,
  * and SRCCOPY into such a DIB. The DIB memory is top-down (the returned bits pointer is the
  * top row), unlike a Windows DIB with positive biHeight; the caller never reads it.
- * Built by 002_BrimeVo/BrimeVo.csproj where the OS is not Windows:
+ * Built by BrimeVo/BrimeVo.csproj where the OS is not Windows:
  *   gcc -shared -fPIC -O2 -o <out>/libgdi32.so stubs/gdi32/gdi32.c -lgdiplus
  */
 #include <pthread.h>
