@@ -61,8 +61,8 @@ namespace QuaveDor
 
         private void txtInterval_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Digits and backspace (8) only.
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar == 8)) return;
+            // Digits and backspace only.
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar == (char)Keys.Back)) return;
             e.Handled = true;
         }
 

@@ -292,10 +292,10 @@ namespace QuaveDor
         {
             Boot_Info_t autorun;
             BrimeVo_Comm.ReadBootInfo(0, out autorun);
-            // A Mark of 0xfe is taken as a stored boot record, the same test ReadMcuInfo uses for
-            // run entries. ARM_INTERVAL disables the interval button, and ARM_BUTTON disables the
-            // button-triggered one.
-            if (autorun.Mark == 0xfe)
+            // A Mark of M_IsExist is taken as a stored boot record, the same test ReadMcuInfo uses
+            // for run entries. ARM_INTERVAL disables the interval button, and ARM_BUTTON disables
+            // the button-triggered one.
+            if (autorun.Mark == (byte)Mark_State_t.M_IsExist)
             {
                 if (autorun.IsRun == AutoRunMode_t.ARM_INTERVAL)
                 {
@@ -661,10 +661,10 @@ namespace QuaveDor
 
         private void ResultHandle(ShowEpd_Result_t Res)
         {
-            // Exactly 1 means success. Any other value is read as a set of bits and every matching
-            // flag is reported, so one result can print several errors. A value with no known bit
-            // prints nothing.
-            if (Res.Result == 1)
+            // Exactly COG_OK means success. Any other value is read as a set of bits and every
+            // matching flag is reported, so one result can print several errors. A value with no
+            // known bit prints nothing.
+            if (Res.Result == (byte)COG_Result_e.COG_OK)
             {
                 ShowInfo("Update successfully!", Info_CR);
                 ShowInfo("Temperature : " + Res.Temperature.ToString(), Info_CR);
@@ -797,7 +797,7 @@ namespace QuaveDor
 
         private void txtModuleName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 0x0d) //Enter key
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The handler ignores its EventArgs, so null is passed.
                 butModuleNameSearch_Click(sender, null);
@@ -1075,8 +1075,8 @@ namespace QuaveDor
 
         private void txtInterval_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Digits and backspace (8) only.
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar == 8)) return;
+            // Digits and backspace only.
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar == (char)Keys.Back)) return;
             e.Handled = true;
         }
 
@@ -1114,12 +1114,12 @@ namespace QuaveDor
                 return;
             }
             //----------
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < Memory_Map.FastUpdateImageList_Max; i++)
             {
                 Application.DoEvents();
                 if (BrimeVo_Comm.ReadRunInfo(i, out info))
                 {
-                    if (info.Mark == 0xfe)
+                    if (info.Mark == (byte)Mark_State_t.M_IsExist)
                     {
                         UcImageObj imginfo = new UcImageObj();
                         // Indexes shown in the list are 1-based; slot i is image i + 1.
@@ -1669,7 +1669,7 @@ namespace QuaveDor
         private void txttemp_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Allows '-' at any position, not only first.
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar == 8) || (e.KeyChar == '-')) return;
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar == (char)Keys.Back) || (e.KeyChar == '-')) return;
             e.Handled = true;
         }
         /// <summary>
