@@ -121,8 +121,6 @@ namespace BrimeVo
         private byte[] GetRawBytes(Bitmap bmp, bool IsInver, PanelImage_Info_t PanelInfo)
         {
             byte[] data;
-            int mod_numer = 0;
-            int addr = 0;
 
             List<byte> rawData_a = new List<byte>();
             int width, height;
@@ -232,7 +230,7 @@ namespace BrimeVo
                     }
                     else
                     {
-                        rawData[i] = (byte)rawData_a[i];
+                        rawData[i] = rawData_a[i];
                     }
                 }
 

@@ -33,9 +33,8 @@ namespace BrimeVo
 
             Image img = null;
             // ReadImage returns its own Bitmap copy of the file, disposed at the end. It throws
-            // rather than returning null, so the null check never fires.
+            // rather than returning null.
             Bitmap bmp_Source = (Bitmap)ReadImage(SourcePath);
-            if (bmp_Source == null) { return null; }
 
             try
             {
@@ -60,10 +59,6 @@ namespace BrimeVo
                 //Source Img Rotate
                 bmp_convert.RotateFlip(panelInfo.AfterRotate);
 
-                tmp = bmp_convert;
-                if (tmp == null) { return null; }
-
-
                 if (panelInfo.Imagetype == ImageType_t.ThreeColor)
                 {
                     // Three-color output is one bitmap of double height. The red plane goes in the
@@ -81,14 +76,14 @@ namespace BrimeVo
                             Temp_g = (Byte)((Temp_r == 255) ? 255 : 0);
                             Temp_b = (Byte)((Temp_r == 255) ? 255 : 0);
                             //設定
-                            tmp_1.SetPixel(w, h, Color.FromArgb((int)Temp_r, (int)Temp_g, (int)Temp_b));
+                            tmp_1.SetPixel(w, h, Color.FromArgb(Temp_r, Temp_g, Temp_b));
 
                             //black
                             Temp_r = (Byte)((sourece_rgb.R < 0x80 && sourece_rgb.G < 0x80 && sourece_rgb.B < 0x80) ? 0 : 255);
                             Temp_g = (Byte)((Temp_r == 255) ? 255 : 0);
                             Temp_b = (Byte)((Temp_r == 255) ? 255 : 0);
                             //設定
-                            tmp_1.SetPixel(w, h + bmp_convert.Height, Color.FromArgb((int)Temp_r, (int)Temp_g, (int)Temp_b));
+                            tmp_1.SetPixel(w, h + bmp_convert.Height, Color.FromArgb(Temp_r, Temp_g, Temp_b));
                         }
                     }
 
@@ -113,13 +108,13 @@ namespace BrimeVo
                             Temp_g = (Byte)((Temp_r == 255) ? 255 : 0);
                             Temp_b = (Byte)((Temp_r == 255) ? 255 : 0);
                             //設定
-                            tmp_1.SetPixel(w, h, Color.FromArgb((int)Temp_r, (int)Temp_g, (int)Temp_b));
+                            tmp_1.SetPixel(w, h, Color.FromArgb(Temp_r, Temp_g, Temp_b));
                             //black
                             Temp_r = (Byte)((sourece_rgb.R < 0x80 && sourece_rgb.G < 0x80 && sourece_rgb.B < 0x80) ? 255 : 0);
                             Temp_g = (Byte)((Temp_r == 255) ? 255 : 0);
                             Temp_b = (Byte)((Temp_r == 255) ? 255 : 0);
                             //設定
-                            tmp_1.SetPixel(w, h + bmp_convert.Height, Color.FromArgb((int)Temp_r, (int)Temp_g, (int)Temp_b));
+                            tmp_1.SetPixel(w, h + bmp_convert.Height, Color.FromArgb(Temp_r, Temp_g, Temp_b));
                         }
                     }
 
@@ -138,10 +133,9 @@ namespace BrimeVo
                         {
                             System.Drawing.Color sourece_rgb = bmp_convert.GetPixel(w, h);
 
-                            byte tmpA, tmpR, tmpG, tmpB;
-                            // This inverts the colors so dark source pixels become light. tmpA is
-                            // computed but is not used in the new pixel, which is fully opaque.
-                            tmpA = (byte)Math.Abs(255 - sourece_rgb.A);
+                            byte tmpR, tmpG, tmpB;
+                            // This inverts the colors so dark source pixels become light. The new
+                            // pixel is fully opaque.
                             tmpR = (byte)Math.Abs(255 - sourece_rgb.R);
                             tmpG = (byte)Math.Abs(255 - sourece_rgb.G);
                             tmpB = (byte)Math.Abs(255 - sourece_rgb.B);
@@ -166,7 +160,6 @@ namespace BrimeVo
                 //儲存Bmp
                 if (SavePath != null && SavePath != "")
                 {
-                    FileInfo file = new FileInfo(SavePath);
                     img.Save(SavePath, ImageFormat.Bmp);
                 }
 
@@ -248,24 +241,24 @@ namespace BrimeVo
             int a, b;
             return ScalePicboxImage(imagefile, Width, Height, out a, out b);
         }
-        private Bitmap ConvertBitmapToGrayscale(Bitmap image2, int bpp)
+        private Bitmap ConvertBitmapToGrayscale(Bitmap image, int bpp)
         {
             if (bpp != 1 && bpp != 4 && bpp != 8)
             {
                 throw new ArgumentException("bpp must be 1, 4 or 8");
             }
             int i;
-            int width = image2.Width;
-            int height = image2.Height;
+            int width = image.Width;
+            int height = image.Height;
 
-            IntPtr h = image2.GetHbitmap();
+            IntPtr h = image.GetHbitmap();
 
             BITMAPINFO bmi = new BITMAPINFO();
 
             bmi.biSize = 40;
             bmi.biWidth = width;
             bmi.biHeight = height;
-            bmi.biPlanes = (short)1;
+            bmi.biPlanes = 1;
             bmi.biBitCount = Convert.ToInt16(bpp);
             bmi.biCompression = BI_RGB;
             // The row size is rounded up to 8 pixels and then divided by 8, which assumes 1 bpp.
@@ -275,7 +268,7 @@ namespace BrimeVo
             bmi.biYPelsPerMeter = 1000000;
             // colorNum is 2, 16 or 256 for bpp 1, 4 or 8. The 8 bpp loop fills all 256 entries,
             // which is the size of the cols array.
-            uint colorNum = Convert.ToUInt32(1) << bpp;
+            uint colorNum = 1u << bpp;
             bmi.biClrUsed = colorNum;
             bmi.biClrImportant = colorNum;
             bmi.cols = new UInt32[256];
@@ -303,27 +296,27 @@ namespace BrimeVo
                     bmi.cols[i] = (MAKERGB(i, i, i));
                 }
             }
-            IntPtr tmp1 = new IntPtr();
-            IntPtr tmp = CreateDIBSection(IntPtr.Zero, ref bmi, DIB_RGB_COLORS, ref tmp1, IntPtr.Zero, 0);
+            IntPtr bits = new IntPtr();
+            IntPtr dib = CreateDIBSection(IntPtr.Zero, ref bmi, DIB_RGB_COLORS, ref bits, IntPtr.Zero, 0);
 
             IntPtr hdc = GetDC(IntPtr.Zero);
             IntPtr srchdc = CreateCompatibleDC(hdc);
             SelectObject(srchdc, h);
             IntPtr desthdc = CreateCompatibleDC(hdc);
-            SelectObject(desthdc, tmp);
+            SelectObject(desthdc, dib);
             // BitBlt into the DIB section at the lower bit depth is what quantizes the image to
             // the palette. GDI handles the color matching.
             BitBlt(desthdc, 0, 0, width, height, srchdc, 0, 0, SRCCOPY);
 
-            Bitmap bmp2 = (Bitmap)Image.FromHbitmap(tmp);
+            Bitmap bmp2 = Image.FromHbitmap(dib);
 
             DeleteDC(srchdc);
             DeleteDC(desthdc);
             ReleaseDC(IntPtr.Zero, hdc);
             // GetHbitmap creates a new GDI bitmap that must be deleted here. FromHbitmap copies
-            // the DIB, so tmp can also be freed.
+            // the DIB, so dib can also be freed.
             DeleteObject(h);
-            DeleteObject(tmp);
+            DeleteObject(dib);
             return bmp2;
         }
         [DllImport("gdi32.dll")]

@@ -138,8 +138,6 @@ namespace QuaveDor
 
                 }
             }
-            foreach (string item in DeviceList)
-            { }
         }
         void Comm_OnRecvRespond(object sender, Result_Packet_t Result_Packet)
         {
@@ -597,12 +595,12 @@ namespace QuaveDor
 
         private int getSetTemperature()
         {
-            Int32 CbData = 25;
+            Int32 temperature = 25;
             // Falls back to 25 when the text does not parse, e.g. "2-5", since txttemp_KeyPress
             // allows '-' anywhere. The sensor checkbox overrides any typed value.
-            if (!Int32.TryParse(txttemp.Text, out CbData)) CbData = 25;
-            if (chkbox_temp.Checked) CbData = USE_Temperature_Sensor;
-            return CbData;
+            if (!Int32.TryParse(txttemp.Text, out temperature)) temperature = 25;
+            if (chkbox_temp.Checked) temperature = USE_Temperature_Sensor;
+            return temperature;
         }
         //=============================================================================
         private void btnDownload_Click(object sender, EventArgs e)
@@ -612,8 +610,6 @@ namespace QuaveDor
             // each send.
             Int32 index = Memory_Map.GetTemporaryAddress();
             ClearnInfo();
-            Stopwatch sw = new Stopwatch();//宣告碼表計時器
-            sw.Start();
             //----------------
             PanelDriverSupport_Info_t dstype = SelectEPDDevice_Info();
             progressBar1.Value = 0;
@@ -646,7 +642,6 @@ namespace QuaveDor
             {
                 ShowInfo("Transmission failed", ERROR_CR);
             }
-            sw.Stop();
         }
 
         void BrimeVo_Comm_OnProgressEventHandler(int val)
@@ -771,8 +766,7 @@ namespace QuaveDor
                     ShowInfo("Found EPD model :", Normal_CR);
                     foreach (var size in sizes)
                     {
-                        var model = size;
-                        ShowInfo("  Size :" + model.PanelImage_Info.SizeName, Normal_CR);
+                        ShowInfo("  Size :" + size.PanelImage_Info.SizeName, Normal_CR);
                     }
                     ShowInfo("Support Drivers:", Normal_CR);
                     foreach (var driver in PanelDriverList)
@@ -783,7 +777,7 @@ namespace QuaveDor
                 else
                 {
                     ShowInfo("Unknown EPD:", ERROR_CR);
-                    string vSize, vModel, GateDriver; ;
+                    string vSize, vModel, GateDriver;
                     // This overload reports the parsed size and driver parts so an unknown name
                     // can still be shown.
                     PELBENEX_ModelName.GetEPD_BarCode_Info(txtModuleName.Text, out vSize, out vModel, out GateDriver);
@@ -812,9 +806,9 @@ namespace QuaveDor
         private void EnableTab(TabPage page, Boolean enable)
         {
             // Only direct children change; nested controls follow their parent's Enabled state.
-            foreach (object ctrl in page.Controls)
+            foreach (Control ctrl in page.Controls)
             {
-                ((Control)ctrl).Enabled = enable;
+                ctrl.Enabled = enable;
             }
         }
         //=============================================================================
@@ -1029,12 +1023,12 @@ namespace QuaveDor
                         }
                         else
                         {
-                            UcImage UcImage = (UcImage)ImgList[i + 1];
+                            UcImage nextImage = ImgList[i + 1];
                             if(Info.SupportPartial == false)
                             {
-                                UcImage.chkGU.Checked = true;
+                                nextImage.chkGU.Checked = true;
                             }
-                            if (UcImage.chkGU.Checked == false)
+                            if (nextImage.chkGU.Checked == false)
                                 BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_GU_NonPWDCtrl, (uint)time, chkOTP2.Checked);
                             else
                                 BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_GU_PWDCtrl, (uint)time, chkOTP2.Checked);
@@ -1221,8 +1215,8 @@ namespace QuaveDor
                         }
                         else
                         {
-                            UcImage UcImage = (UcImage)ImgList[i + 1];
-                            if (UcImage.chkGU.Checked == false)
+                            UcImage nextImage = ImgList[i + 1];
+                            if (nextImage.chkGU.Checked == false)
                                 BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_GU_NonPWDCtrl, (uint)time, chkOTP2.Checked);
                             else
                                 BrimeVo_Comm.WriteRunInfo(i, i, DisplayMode_e.FDM_GU_PWDCtrl, (uint)time, chkOTP2.Checked);
@@ -1313,7 +1307,6 @@ namespace QuaveDor
             read.Title = "Select EPD image list file";
             read.Multiselect = false;
             read.RestoreDirectory = true;
-            read.RestoreDirectory = true;
             if (read.ShowDialog() == DialogResult.OK)
             {
                 if (UcEpdImageList.LoadImageList(read.FileName))
@@ -1335,7 +1328,6 @@ namespace QuaveDor
             // Radio buttons in one container are exclusive, so checking Custom unchecks General,
             // and this handler runs for both choices.
             RadioButton rb = (RadioButton)sender;
-            Int32 n = Convert.ToInt32(rb.Tag);
             gBoxGeneral.Enabled = rb.Checked;
             gBoxCustom.Enabled = !rb.Checked;
 
@@ -1495,8 +1487,6 @@ namespace QuaveDor
             {
                 if (save.FileName != "")
                 {
-
-                    string outfile = save.FileName;
                     using (System.IO.StreamWriter file = new System.IO.StreamWriter(save.FileName, false))
                     {
                         file.WriteLine(" /* --COPYRIGHT--\r\n" +
@@ -1544,7 +1534,6 @@ namespace QuaveDor
                           "|PNGs (*.png)|*.png";
             read.Title = "Select EPD Image Files";
             read.Multiselect = false;
-            read.RestoreDirectory = true;
             read.RestoreDirectory = true;
             // The labels are reset before the dialog, so a cancelled dialog leaves "---".
             lblImgH.Text = "---";
